@@ -483,6 +483,7 @@ namespace DeviantArt_Information_Exporter
             this.MinimumSize = new System.Drawing.Size(700, 400);
             this.Name = "Form1";
             this.Text = "DeviantArt Information Exporter";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.panelUser.ResumeLayout(false);
             this.panelUser.PerformLayout();
             this.panelDeviation.ResumeLayout(false);

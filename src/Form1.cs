@@ -191,8 +191,14 @@ namespace DeviantArt_Information_Exporter
 
         private void ButtonClose_Click(object sender, EventArgs e)
         {
-            SaveProfile();
             Close();
+        }
+
+        // The profile is saved whenever the window closes, so closing through the standard border
+        // (New Window Style off, which hides ButtonClose) saves it too.
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            SaveProfile();
         }
 
         private void ButtonMaximize_Click(object sender, EventArgs e)
