@@ -13,7 +13,7 @@ namespace DeviantArt_Information_Exporter.Tests
     public abstract class Ui : IDisposable
     {
         protected static readonly string ProfilePath = Path.Combine(Application.StartupPath, "profile.txt");
-        protected static readonly string DefaultExportPath = Path.Combine(Application.StartupPath, "Export");
+        protected static readonly string DefaultExportPath = Application.StartupPath + "\\Export";
 
         protected Ui()
         {
