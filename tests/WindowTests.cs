@@ -40,11 +40,12 @@ namespace DeviantArt_Information_Exporter.Tests
             return form;
         }
 
-        // Moves the mouse pointer to the point and sends the control a mouse move with the button.
-        // The points lie outside the window, so the pointer's own moves reach no control of it.
-        private static void Drag(Control control, MouseButtons button, int x, int y)
+        // Moves the mouse pointer to (x, y) past the start and sends the control a mouse move with
+        // the button. The start lies over the Welcome tab's panel, so the pointer's own moves reach
+        // neither the title bar nor the grip.
+        private static void Drag(Control control, MouseButtons button, Point start, int x, int y)
         {
-            Cursor.Position = new Point(x, y);
+            Cursor.Position = new Point(start.X + x, start.Y + y);
             typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { new MouseEventArgs(button, 0, 0, 0, 0) });
             Settle();
@@ -96,17 +97,17 @@ namespace DeviantArt_Information_Exporter.Tests
             {
                 using (Form1 form = Shown())
                 {
-                    Point location = form.Location;
+                    Point location = form.Location, start = new Point(location.X + 300, location.Y + 200);
                     Control titleBar = Find<Panel>(form, "panelDrag"), grip = Find<Panel>(form, "panelResize");
 
-                    Drag(titleBar, MouseButtons.Left, 800, 500);
-                    Drag(titleBar, MouseButtons.Left, 830, 520);
+                    Drag(titleBar, MouseButtons.Left, start, 0, 0);
+                    Drag(titleBar, MouseButtons.Left, start, 30, 20);
                     Point moved = new Point(location.X + 30, location.Y + 20);
                     Assert.Equal(moved, Settled(moved, () => form.Location));
-                    Drag(titleBar, MouseButtons.None, 830, 520);
+                    Drag(titleBar, MouseButtons.None, start, 30, 20);
 
-                    Drag(grip, MouseButtons.Left, 800, 500);
-                    Drag(grip, MouseButtons.Left, 850, 540);
+                    Drag(grip, MouseButtons.Left, start, 0, 0);
+                    Drag(grip, MouseButtons.Left, start, 50, 40);
                     Size resized = new Size(750, 440);
                     Assert.Equal(resized, Settled(resized, () => form.Size));
                 }
