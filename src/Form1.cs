@@ -159,8 +159,10 @@ namespace DeviantArt_Information_Exporter
             else
             {
                 // With no profile file, the export path falls back to an "Export" folder next to
-                // the executable. The checkboxes keep their designer defaults.
+                // the executable, created here as the default button does. The checkboxes keep
+                // their designer defaults.
                 exportPath = Application.StartupPath + "\\Export";
+                Directory.CreateDirectory(exportPath);
             }
         }
 

@@ -52,7 +52,7 @@ namespace DeviantArt_Information_Exporter.Tests
             StandIn.Start(pages, port);
         }
 
-        // Opens the Exporter tab, sets the default export folder, types the text and clicks the
+        // Opens the Exporter tab on a first run, with no profile, types the text and clicks the
         // button, as a user would; returns what the window shows.
         private static string Job(string textBox, string text, string button, bool htmlCode = false)
         {
@@ -63,7 +63,6 @@ namespace DeviantArt_Information_Exporter.Tests
                 {
                     form.Show();
                     Find<Button>(form, "buttonTab2").PerformClick();
-                    Find<Button>(form, "buttonDefault").PerformClick();
                     Find<CheckBox>(form, "checkBox3").Checked = htmlCode;
                     Find<TextBox>(form, textBox).Text = text;
                     Find<Button>(form, button).PerformClick();
