@@ -608,12 +608,11 @@ namespace DeviantArt_Information_Exporter
                 finding = "<script>";
                 indexStart = elements.IndexOf(finding, elements.IndexOf("<body")) + finding.Length;
 
-                // Cuts the URL down to the part after "<site>/<creator>/art/". "art//" only adds 5
-                // characters, the same length as "/art/". For siteMain (27 chars), creator "abc"
-                // (3) and a URL ending "abc/art/Title-123", 27 + 5 + 3 = 35 characters are
-                // skipped, leaving "Title-123". This assumes the text box holds the full site URL,
-                // not a short form.
-                string findingIndetification = textBox2.Text.Substring((siteMain + "art//").Length + deviationCreator.Length);
+                // Cuts the URL, with the site address taken out, down to the part after
+                // "<creator>/art/". "art//" only adds 5 characters, the same length as "/art/".
+                // For creator "abc" (3) and "abc/art/Title-123", 5 + 3 = 8 characters are
+                // skipped, leaving "Title-123".
+                string findingIndetification = textBox2.Text.Replace(siteMain, "").Substring(("art//").Length + deviationCreator.Length);
                 // Skips the first match after the body script by searching again 10 characters
                 // past it. The flags below are then read from the second occurrence onward.
                 int indexOfIdentification = elements.IndexOf(findingIndetification, (elements.IndexOf(findingIndetification, indexStart) + 10));
@@ -641,7 +640,7 @@ namespace DeviantArt_Information_Exporter
 
             #region Statistic
             {
-                string[] statisticsUnit = { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "K", "M" };
+                string[] statisticsUnit = { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "K", "M", ",", "." };
                 string[] returnValue = new string[3];
 
                 //FINDING COUNTING FAVOURITE CODE
@@ -654,8 +653,8 @@ namespace DeviantArt_Information_Exporter
                 int integerCharCount = 0;
 
                 startData = 0;
-                // Counts how many of the 5 characters after "span>" are digits, K or M. For
-                // "152</" the count is 3, so the next line keeps "152".
+                // Counts how many of the 5 characters after "span>" are digits, K, M, "," or ".".
+                // For "152</" the count is 3, so the next line keeps "152".
                 while ((startData) < data.Substring(data.IndexOf("span>") + 5, 5).Length)
                 {
                     for (int j = 0; j < statisticsUnit.Length; j++)
@@ -844,11 +843,11 @@ namespace DeviantArt_Information_Exporter
                 int lastIndex = 0;
                 finding = "Image size";
                 // Jumps 26 characters past "Image size" to reach the value. This is only used when
-                // the label is directly followed by "</div>", which is checked below.
+                // the page has the label and it is directly followed by "</div>", checked below.
                 int startIndex = elements.IndexOf(finding) + finding.Length + 26;
                 // 10 characters for "Image size" plus 6 for "</div>" gives 16.
                 int number = finding.Length + 6;
-                if (elements.Substring(elements.IndexOf(finding), number) == (finding + "</div>"))
+                if (elements.IndexOf(finding) >= 0 && elements.Substring(elements.IndexOf(finding), number) == (finding + "</div>"))
                 {
                     while (elements.Substring(startIndex + lastIndex, 1) != "<")
                     {

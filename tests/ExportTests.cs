@@ -110,6 +110,23 @@ namespace DeviantArt_Information_Exporter.Tests
         }
 
         [Fact]
+        public void DeviationInShortFormWithSeparatedCountsAndNoImageSizeExports()
+        {
+            string text =
+                "URL: abc/art/C-456" +
+                "\nTitle: C" +
+                "\nBy: Abc" +
+                "\nisCommentable: true | isMature: false | isDownloadable: true" +
+                "\n\n1.2K Favourites | 7 Comments | 1,234 Views" +
+                "\nTags: digitalart, fantasy" +
+                "\n\n- Description -\nLine one\nLine two\nSecond" +
+                "\n\n- Image Details - " +
+                "\nPublished: 2021-05-11, 14:03:22";
+            Assert.Equal(text, Job("textBox2", "abc/art/C-456", "buttonDeviation2"));
+            Assert.Equal(text + Environment.NewLine, File.ReadAllText(Exported("C.txt")));
+        }
+
+        [Fact]
         public void PageThatCannotBeFetchedShowsFailure()
         {
             Assert.Equal("Export user failed", Job("textBoxUser", "nobody", "button2User"));
