@@ -262,6 +262,8 @@ namespace DeviantArt_Information_Exporter
             Graphics graphic = Graphics.FromImage(bitmap);
             graphic.Clear(panel.BackColor);
             graphic.DrawRectangle(new Pen(SystemColors.ControlDark), new Rectangle(Point.Empty, new Size(panel.Width - 1, panel.Height - 1)));
+            graphic.Dispose();
+            panel.BackgroundImage?.Dispose();
             panel.BackgroundImage = bitmap;
         }
 
@@ -280,7 +282,9 @@ namespace DeviantArt_Information_Exporter
             // The logo is drawn just right of the tab buttons. With two 80-pixel tabs it starts at
             // x = 160.
             graphic.DrawImage(Properties.Resources.DAIE_Logo_White, new Rectangle(x, 0, Properties.Resources.DAIE_Logo_White.Width, Properties.Resources.DAIE_Logo_White.Height));
+            graphic.Dispose();
 
+            panelDrag.BackgroundImage?.Dispose();
             panelDrag.BackgroundImage = bitmap;
         }
 
@@ -289,6 +293,7 @@ namespace DeviantArt_Information_Exporter
             Graphics graphic = CreateGraphics();
             graphic.Clear(BackColor);
             graphic.DrawRectangle(new Pen(lineColor), new Rectangle(Point.Empty, new Size(Width - 1, Height - 1)));
+            graphic.Dispose();
 
             DrawDragPanel();
             // Needs pageIndex to be 0 or more, which ChangeTab(0) in the constructor provides.
@@ -342,9 +347,10 @@ namespace DeviantArt_Information_Exporter
 
                     finding = "data-username";
                     // Skips the attribute name plus '="' (2 characters). The name is then copied
-                    // using the length of the text the user typed. For 'data-username="Abc"' and
-                    // input "abc", 3 characters are taken, so the page's own casing is kept.
-                    string userName = elements.Substring(elements.IndexOf(finding) + finding.Length + 2, userAdded.Length);
+                    // using the length of the typed name, up to any "/". For 'data-username="Abc"'
+                    // and input "abc" or "abc/", 3 characters are taken, so the page's own casing
+                    // is kept.
+                    string userName = elements.Substring(elements.IndexOf(finding) + finding.Length + 2, userAdded.Split('/')[0].Length);
 
                     textReturn += "UserName:\t" + userName;
                     textReturn += AboutUser1(elements,
@@ -567,7 +573,7 @@ namespace DeviantArt_Information_Exporter
                     {
                         richTextBox1.Text = "Export deviation failed.";
                     }
-                    richTextBox1.Text = ex.Message;
+                    richTextBox1.Text += "\n" + ex.Message;
                 }
                 richTextBox1.BackColor = SystemColors.Window;
             }
@@ -827,7 +833,7 @@ namespace DeviantArt_Information_Exporter
                 }
 
                 // Trims one trailing newline left by a final "</div>" or "<br />".
-                if (text2.Substring(text2.Length - 1) == "\n")
+                if (text2.Length > 0 && text2.Substring(text2.Length - 1) == "\n")
                 {
                     returnText += text2.Substring(0, text2.Length - 1);
                 }
