@@ -46,8 +46,8 @@ namespace DeviantArt_Information_Exporter
             // Starts at the minimum size (700x400), not the designer's 700x600.
             Size = MinimumSize;
 
-            Button[] bY = { buttonClose, buttonMaximize, buttonMinimize };
-            foreach (Button b in bY)
+            Button[] titleButtons = { buttonClose, buttonMaximize, buttonMinimize };
+            foreach (Button b in titleButtons)
             {
                 b.BackColor = mainPanelColor;
                 b.FlatAppearance.BorderColor = Color.White;
@@ -244,14 +244,14 @@ namespace DeviantArt_Information_Exporter
         private void DrawPanels()
         {
             Panel[] panels = { panelUser, panelDeviation, panelExportPath, panelOptions };
-            string[] strs = { "User", "Deviation", "Export Path", "Options" };
+            string[] titles = { "User", "Deviation", "Export Path", "Options" };
             for (int i = 0; i < panels.Length; i++)
             {
                 Bitmap bitmap = new Bitmap(panels[i].Width, panels[i].Height);
                 Graphics graphic = Graphics.FromImage(bitmap);
                 graphic.Clear(BackColor);
                 graphic.DrawRectangle(new Pen(lineColor), new Rectangle(Point.Empty, new Size(panels[i].Width - 1, panels[i].Height - 1)));
-                graphic.DrawString(strs[i], new Font(FontFamily.GenericSansSerif, 16, FontStyle.Bold, GraphicsUnit.Point), new SolidBrush(mainPanelColor), new PointF(0, 2));
+                graphic.DrawString(titles[i], new Font(FontFamily.GenericSansSerif, 16, FontStyle.Bold, GraphicsUnit.Point), new SolidBrush(mainPanelColor), new PointF(0, 2));
                 panels[i].BackgroundImage = bitmap;
             }
         }
@@ -353,12 +353,12 @@ namespace DeviantArt_Information_Exporter
                     string userName = elements.Substring(elements.IndexOf(finding) + finding.Length + 2, userAdded.Split('/')[0].Length);
 
                     textReturn += "UserName:\t" + userName;
-                    textReturn += AboutUser1(elements,
+                    textReturn += AboutUserDetails(elements,
                         "<span class=\"encyB\">",
                         new string[] { "Birthday", "Country", "Registration", "Gender" });
 
                     textReturn += "\n\n- Statistics -";
-                    textReturn += AboutUser2(elements, "id=\"userstats\"",
+                    textReturn += AboutUserStatistics(elements, "id=\"userstats\"",
                         new string[] { "Page Views", "Deviations", "Watchers", "Watching", "Favourites", "Comments Made", "Comments Received" });
 
                     if (!testMode)
@@ -426,12 +426,12 @@ namespace DeviantArt_Information_Exporter
             }
         }
 
-        private string AboutUser1(string elements, string findText, string[] str)
+        private string AboutUserDetails(string elements, string findText, string[] labels)
         {
             string returnText = "";
 
             int index = 0;
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < labels.Length; i++)
             {
                 // Each search starts one past the previous match, so the i-th label reads the i-th
                 // encyB span in page order.
@@ -445,43 +445,43 @@ namespace DeviantArt_Information_Exporter
 
                 // The second-to-last label gets one tab instead of two, so its value lines up with
                 // the others in the text output.
-                if (i == str.Length - 2)
+                if (i == labels.Length - 2)
                 {
-                    returnText += "\n" + str[i] + ":\t" + elements.Substring(indexStart, lastIndex);
+                    returnText += "\n" + labels[i] + ":\t" + elements.Substring(indexStart, lastIndex);
 
                 }
                 else
                 {
-                    returnText += "\n" + str[i] + ":\t\t" + elements.Substring(indexStart, lastIndex);
+                    returnText += "\n" + labels[i] + ":\t\t" + elements.Substring(indexStart, lastIndex);
 
                 }
             }
             return returnText;
         }
 
-        private string AboutUser2(string elements, string findText, string[] str)
+        private string AboutUserStatistics(string elements, string findText, string[] labels)
         {
             string returnText = "";
 
             int index = elements.IndexOf(findText);
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < labels.Length; i++)
             {
-                index = elements.IndexOf(str[i], index + 1);
+                index = elements.IndexOf(labels[i], index + 1);
                 int lastIndex = 0;
                 // Each value starts right after its label and the "</span>" that closes it.
-                int indexStart = index + str[i].Length + ("</span>").Length;
+                int indexStart = index + labels[i].Length + ("</span>").Length;
                 while (elements.Substring(indexStart + lastIndex, 1) != "<")
                 {
                     lastIndex += 1;
                 }
                 // Here the last label is the one with one tab, for the same alignment reason.
-                if (i == str.Length - 1)
+                if (i == labels.Length - 1)
                 {
-                    returnText += "\n" + str[i] + ":\t" + elements.Substring(indexStart, lastIndex);
+                    returnText += "\n" + labels[i] + ":\t" + elements.Substring(indexStart, lastIndex);
                 }
                 else
                 {
-                    returnText += "\n" + str[i] + ":\t\t" + elements.Substring(indexStart, lastIndex);
+                    returnText += "\n" + labels[i] + ":\t\t" + elements.Substring(indexStart, lastIndex);
                 }
             }
             return returnText;
@@ -586,7 +586,7 @@ namespace DeviantArt_Information_Exporter
 
             string deviationCreator = "";
 
-            #region Basic Informatation
+            #region Basic Information
             {
                 int lastIndex = 0;
                 returnText = "URL: " + textBox2.Text;
@@ -618,10 +618,10 @@ namespace DeviantArt_Information_Exporter
                 // "<creator>/art/". "art//" only adds 5 characters, the same length as "/art/".
                 // For creator "abc" (3) and "abc/art/Title-123", 5 + 3 = 8 characters are
                 // skipped, leaving "Title-123".
-                string findingIndetification = textBox2.Text.Replace(siteMain, "").Substring(("art//").Length + deviationCreator.Length);
+                string findingIdentification = textBox2.Text.Replace(siteMain, "").Substring(("art//").Length + deviationCreator.Length);
                 // Skips the first match after the body script by searching again 10 characters
                 // past it. The flags below are then read from the second occurrence onward.
-                int indexOfIdentification = elements.IndexOf(findingIndetification, (elements.IndexOf(findingIndetification, indexStart) + 10));
+                int indexOfIdentification = elements.IndexOf(findingIdentification, (elements.IndexOf(findingIdentification, indexStart) + 10));
 
                 string[] limitSearch =
                 {
@@ -733,7 +733,7 @@ namespace DeviantArt_Information_Exporter
             {
                 int lastIndex = 0;
                 finding = siteMain + "tag";
-                string text2 = "";
+                string tags = "";
                 // Every link starting with "<site>tag" is collected in page order. IndexOf returns
                 // -1 when none is left, which ends the loop.
                 int indexStart = elements.IndexOf(finding);
@@ -744,11 +744,11 @@ namespace DeviantArt_Information_Exporter
                     {
                         lastIndex += 1;
                     }
-                    if (text2.Length > 0)
+                    if (tags.Length > 0)
                     {
-                        text2 += ",";
+                        tags += ",";
                     }
-                    text2 +=
+                    tags +=
                         " " +
                         elements.Substring(indexStart + finding.Length + 1, lastIndex - finding.Length - 1);
                     // The next search starts at the closing quote of this link, so the same tag is
@@ -756,21 +756,21 @@ namespace DeviantArt_Information_Exporter
                     indexStart = elements.IndexOf(finding, indexStart + lastIndex);
                 }
                 // The Tags line is only written when at least one tag was found.
-                if (text2.Length > 0)
+                if (tags.Length > 0)
                 {
-                    returnText += "\nTags:" + text2;
+                    returnText += "\nTags:" + tags;
                 }
             }
             #endregion
 
 
-            #region Desciption
+            #region Description
             finding = "class=\"legacy-journal";
             if (elements.Contains(finding))
             {
                 returnText += "\n\n- Description -\n";
 
-                string text2 = "";
+                string description = "";
 
                 int startIndex = elements.IndexOf(">", elements.IndexOf(finding)) + 1;
                 int indexData = 0;
@@ -786,7 +786,7 @@ namespace DeviantArt_Information_Exporter
                     // few tags are turned into line breaks.
                     if (checkBox3.Checked)
                     {
-                        text2 += elements.Substring(startIndex + indexData, 1);
+                        description += elements.Substring(startIndex + indexData, 1);
                         indexData += 1;
                     }
                     else
@@ -809,7 +809,7 @@ namespace DeviantArt_Information_Exporter
                         {
                             if (first)
                             {
-                                text2 += "\n";
+                                description += "\n";
                                 first = false;
                             }
                             indexData += subFind.Length;
@@ -819,13 +819,13 @@ namespace DeviantArt_Information_Exporter
                         subFind = "<br />";
                         if (elements.Substring(startIndex + indexData, subFind.Length) == subFind)
                         {
-                            text2 += "\n";
+                            description += "\n";
                             indexData += subFind.Length;
                             addedSub = true;
                         }
                         if (!addedSub)
                         {
-                            text2 += elements.Substring(startIndex + indexData, 1);
+                            description += elements.Substring(startIndex + indexData, 1);
                             indexData += 1;
                         }
 
@@ -833,13 +833,13 @@ namespace DeviantArt_Information_Exporter
                 }
 
                 // Trims one trailing newline left by a final "</div>" or "<br />".
-                if (text2.Length > 0 && text2.Substring(text2.Length - 1) == "\n")
+                if (description.Length > 0 && description.Substring(description.Length - 1) == "\n")
                 {
-                    returnText += text2.Substring(0, text2.Length - 1);
+                    returnText += description.Substring(0, description.Length - 1);
                 }
                 else
                 {
-                    returnText += text2;
+                    returnText += description;
                 }
             }
             #endregion
@@ -916,8 +916,8 @@ namespace DeviantArt_Information_Exporter
 
         private void CheckBox2_CheckedChanged(object sender, EventArgs e)
         {
-            Button[] array = { buttonMinimize, buttonMaximize, buttonClose };
-            foreach (Button b in array)
+            Button[] titleButtons = { buttonMinimize, buttonMaximize, buttonClose };
+            foreach (Button b in titleButtons)
             {
                 b.Visible = checkBox2.Checked;
             }
