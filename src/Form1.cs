@@ -311,8 +311,7 @@ namespace DeviantArt_Information_Exporter
             if (textBoxUser.Text.Length > 0)
             {
                 string url = "";
-                bool hasSite = false;
-                hasSite = textBoxUser.Text.Contains(siteMain);
+                bool hasSite = textBoxUser.Text.Contains(siteMain);
                 if (hasSite)
                 {
                     url = textBoxUser.Text.ToLower();
@@ -469,7 +468,7 @@ namespace DeviantArt_Information_Exporter
                 index = elements.IndexOf(labels[i], index + 1);
                 int lastIndex = 0;
                 // Each value starts right after its label and the "</span>" that closes it.
-                int indexStart = index + labels[i].Length + ("</span>").Length;
+                int indexStart = index + labels[i].Length + "</span>".Length;
                 while (elements.Substring(indexStart + lastIndex, 1) != "<")
                 {
                     lastIndex += 1;
@@ -489,15 +488,11 @@ namespace DeviantArt_Information_Exporter
 
         private void ButtonDeviation_Click(object sender, EventArgs e)
         {
-            bool testMode = false;
-            {
-                testMode = ((Button)sender).Tag.ToString() == "TestMode";
-            }
+            bool testMode = ((Button)sender).Tag.ToString() == "TestMode";
             if (textBox2.Text.Length > 0)
             {
                 string url = "";
-                bool hasSite = false;
-                hasSite = textBox2.Text.Contains(siteMain);
+                bool hasSite = textBox2.Text.Contains(siteMain);
                 if (hasSite)
                 {
                     url = textBox2.Text.ToLower();
@@ -517,16 +512,9 @@ namespace DeviantArt_Information_Exporter
                     string elements = sr.ReadToEnd();
                     sr.Close();
 
-                    string userAdded = textBox2.Text;
-                    string textReturn = "";
-
-                    if (hasSite)
-                    {
-                        userAdded = textBox2.Text.Substring(siteMain.Length);
-                    }
                     // Deviation sets deviationName, so it must run before the file name is built
                     // below.
-                    textReturn = Deviation(elements);
+                    string textReturn = Deviation(elements);
 
                     string urlFindImage = "https://images-wixmp";
                     int index = elements.IndexOf(urlFindImage);
@@ -615,10 +603,9 @@ namespace DeviantArt_Information_Exporter
                 indexStart = elements.IndexOf(finding, elements.IndexOf("<body")) + finding.Length;
 
                 // Cuts the URL, with the site address taken out, down to the part after
-                // "<creator>/art/". "art//" only adds 5 characters, the same length as "/art/".
-                // For creator "abc" (3) and "abc/art/Title-123", 5 + 3 = 8 characters are
-                // skipped, leaving "Title-123".
-                string findingIdentification = textBox2.Text.Replace(siteMain, "").Substring(("art//").Length + deviationCreator.Length);
+                // "<creator>/art/". For creator "abc" (3) and "abc/art/Title-123", 5 + 3 = 8
+                // characters are skipped, leaving "Title-123".
+                string findingIdentification = textBox2.Text.Replace(siteMain, "").Substring("/art/".Length + deviationCreator.Length);
                 // Skips the first match after the body script by searching again 10 characters
                 // past it. The flags below are then read from the second occurrence onward.
                 int indexOfIdentification = elements.IndexOf(findingIdentification, (elements.IndexOf(findingIdentification, indexStart) + 10));
@@ -658,10 +645,9 @@ namespace DeviantArt_Information_Exporter
                 string data = elements.Substring(elements.IndexOf(finding, elements.IndexOf("data-hook=\"faves_counter\"")) - 40, 20);
                 int integerCharCount = 0;
 
-                startData = 0;
                 // Counts how many of the 5 characters after "span>" are digits, K, M, "," or ".".
                 // For "152</" the count is 3, so the next line keeps "152".
-                while ((startData) < data.Substring(data.IndexOf("span>") + 5, 5).Length)
+                while (startData < data.Substring(data.IndexOf("span>") + 5, 5).Length)
                 {
                     for (int j = 0; j < statisticsUnit.Length; j++)
                     {
@@ -686,7 +672,7 @@ namespace DeviantArt_Information_Exporter
                 integerCharCount = 0;
 
                 startData = 0;
-                while ((startData) < data.Substring(data.IndexOf("span>") + 5, 5).Length)
+                while (startData < data.Substring(data.IndexOf("span>") + 5, 5).Length)
                 {
                     for (int j = 0; j < statisticsUnit.Length; j++)
                     {
@@ -708,7 +694,7 @@ namespace DeviantArt_Information_Exporter
                 integerCharCount = 0;
 
                 startData = 0;
-                while ((startData) < data.Substring(data.IndexOf("span>") + 5, 5).Length)
+                while (startData < data.Substring(data.IndexOf("span>") + 5, 5).Length)
                 {
                     for (int j = 0; j < statisticsUnit.Length; j++)
                     {
@@ -905,7 +891,7 @@ namespace DeviantArt_Information_Exporter
         {
             // The same default path that LoadProfile uses when no profile exists. The folder is
             // created if it is missing.
-            exportPath = exportPath = Application.StartupPath + "\\Export";
+            exportPath = Application.StartupPath + "\\Export";
             textBox3.Text = exportPath;
 
             if (!Directory.Exists(exportPath))
@@ -939,7 +925,7 @@ namespace DeviantArt_Information_Exporter
         {
             // Tab buttons are numbered from 1 by name, so "buttonTab2" parses to 2 and selects
             // index 1. A button renamed without a trailing number makes int.Parse throw.
-            ChangeTab(int.Parse(((Button)sender).Name.Substring(("buttonTab").Length)) - 1);
+            ChangeTab(int.Parse(((Button)sender).Name.Substring("buttonTab".Length)) - 1);
         }
 
         private void ChangeTab(int value)
